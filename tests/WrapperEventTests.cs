@@ -1,3 +1,7 @@
+// Mono's XplatUI type initializer is not thread-safe: two test classes that create their first
+// controls at the same time can break every control of the run. Test classes run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     using System.Collections.Generic;
