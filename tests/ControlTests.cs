@@ -94,15 +94,20 @@ namespace Tests
         }
 
         [Fact]
-        public void Provider_Dispose_unadvises_every_sink()
+        public void Provider_Dispose_or_finalizer_unadvises_every_sink()
         {
             var events = this.Events();
             int calls = 0;
             GCallerID1C.IGCallerID_ComponentEvents_OnCallerIDEventHandler handler = (date, time, serial, line, phone, other) => calls++;
             events.add_OnCallerID(handler);
             events.add_OnCallerID(handler);
+            var dropped = new System.Threading.Thread(() => this.Events().add_OnCallerID(handler));
+            dropped.Start();
+            dropped.Join();
 
             ((IDisposable)events).Dispose();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             this.control.OnTestPhoneNo("05321234567");
 
             Assert.Equal(0, calls);

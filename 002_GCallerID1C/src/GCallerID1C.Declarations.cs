@@ -274,10 +274,17 @@ namespace GCallerID1C {
     internal sealed partial class IGCallerID_ComponentEvents_EventProvider {
         
         /// <summary>
-        /// Called by Dispose: when connected, unadvises every helper and releases the connection
-        /// point. A failure here is swallowed, so disposing never throws.
+        /// The finalizer: disconnects a provider that was never disposed.
         /// </summary>
-        public void Finalize() {
+        ~IGCallerID_ComponentEvents_EventProvider() {
+            this.Disconnect();
+        }
+        
+        /// <summary>
+        /// Called by Dispose and the finalizer: when connected, unadvises every helper and releases
+        /// the connection point. A failure here is swallowed, so disposing never throws.
+        /// </summary>
+        private void Disconnect() {
             lock (this) {
                 try {
                     if ((this.m_ConnectionPoint != null)) {

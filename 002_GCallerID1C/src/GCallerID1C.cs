@@ -732,7 +732,7 @@ namespace GCallerID1C {
         /// not run it a second time.
         /// </summary>
         public void Dispose() {
-            this.Finalize();
+            this.Disconnect();
             System.GC.SuppressFinalize(this);
         }
     }
