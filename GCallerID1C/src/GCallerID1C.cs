@@ -96,21 +96,21 @@ namespace GCallerID1C {
         /// The six strings are forwarded unchanged and in the same order the component supplies
         /// them.
         /// </summary>
-        public void OnCallerID(string arg1, string arg2, string arg3, string arg4, string arg5, string arg6) {
+        public void OnCallerID(string callDate, string callTime, string devSerialNo, string lineNo, string phoneNo, string otherInfo) {
             if ((this.m_OnCallerIDDelegate != null)) {
-                this.m_OnCallerIDDelegate(arg1, arg2, arg3, arg4, arg5, arg6);
+                this.m_OnCallerIDDelegate(callDate, callTime, devSerialNo, lineNo, phoneNo, otherInfo);
             }
         }
         
-        public void OnDeviceConnection(string device) {
+        public void OnDeviceConnection(string devSerialNo) {
             if ((this.m_OnDeviceConnectionDelegate != null)) {
-                this.m_OnDeviceConnectionDelegate(device);
+                this.m_OnDeviceConnectionDelegate(devSerialNo);
             }
         }
         
-        public void OnDeviceDisconnected(string device) {
+        public void OnDeviceDisconnected(string devSerialNo) {
             if ((this.m_OnDeviceDisconnectedDelegate != null)) {
-                this.m_OnDeviceDisconnectedDelegate(device);
+                this.m_OnDeviceDisconnectedDelegate(devSerialNo);
             }
         }
         
@@ -118,9 +118,9 @@ namespace GCallerID1C {
         /// The eight strings are forwarded unchanged and in the same order the component supplies
         /// them.
         /// </summary>
-        public void Sinyaller(string arg1, string arg2, string arg3, string arg4, string arg5, string arg6, string arg7, string arg8) {
+        public void Sinyaller(string seviye1, string seviye2, string seviye3, string seviye4, string seviye5, string seviye6, string seviye7, string seviye8) {
             if ((this.m_SinyallerDelegate != null)) {
-                this.m_SinyallerDelegate(arg1, arg2, arg3, arg4, arg5, arg6, arg7, arg8);
+                this.m_SinyallerDelegate(seviye1, seviye2, seviye3, seviye4, seviye5, seviye6, seviye7, seviye8);
             }
         }
         
@@ -169,7 +169,7 @@ namespace GCallerID1C {
             // The bytes must stay in this order. The byte-array constructor of System.Guid reads
             // the first three fields little-endian, so the array is not the textual GUID's digits
             // in sequence.
-            System.Guid g8 = new System.Guid(new byte[] {
+            System.Guid eventInterfaceGuid = new System.Guid(new byte[] {
                         143,
                         133,
                         205,
@@ -189,7 +189,7 @@ namespace GCallerID1C {
             // This looks up the connection point for the outgoing interface with this GUID. A
             // failure HRESULT from the component surfaces through interop as an exception, and the
             // connection point and list are then left unset.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref g8, out pCP);
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceGuid, out pCP);
             this.m_ConnectionPoint = pCP;
             // Each Init starts an empty list. Helpers from before the last release are not carried
             // over.
