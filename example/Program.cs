@@ -20,7 +20,7 @@ namespace Example
             // What CreateSink does: advise the wrapper's multicaster on the event connection point.
             Guid iid = typeof(GCallerID1C.IGCallerID_ComponentEvents).GUID;
             IConnectionPoint connectionPoint;
-            ((IConnectionPointContainer)(control)).FindConnectionPoint(ref iid, out connectionPoint);
+            control.FindConnectionPoint(ref iid, out connectionPoint);
             int cookie;
             connectionPoint.Advise(new AxGCallerID1C.AxGCallerID_ComponentEventMulticaster(wrapper), out cookie);
             wrapper.OnCallerID += delegate(object sender, AxGCallerID1C.IGCallerID_ComponentEvents_OnCallerIDEvent e)

@@ -15,7 +15,7 @@ namespace Tests
             typeof(AxGCallerID_Component).GetField("ocx", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(wrapper, control);
             var iid = typeof(GCallerID1C.IGCallerID_ComponentEvents).GUID;
             IConnectionPoint connectionPoint;
-            ((IConnectionPointContainer)control).FindConnectionPoint(ref iid, out connectionPoint);
+            control.FindConnectionPoint(ref iid, out connectionPoint);
             int cookie;
             connectionPoint.Advise(new AxGCallerID_ComponentEventMulticaster(wrapper), out cookie);
         }
